@@ -1,0 +1,35 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+using UnityEngine.EventSystems;//イベントシステム
+/// <summary>
+/// Pans the map object 200 world units toward negative x on each click.
+/// </summary>
+public class Maphmv: MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
+{
+    public Text StmText;
+    void Start()
+    {
+    }
+
+    public void OnPointerEnter(PointerEventData eventData)
+    {
+        Startmen.targetstm.transform.localPosition = new Vector3(110f, 234f, 0);
+        StmText.text = "地図を左に移動。";
+    }
+
+    public void OnPointerExit(PointerEventData eventData)
+    {
+        StmText.text = "";
+    }
+    void Update()
+    {
+    }
+    public void ClickTest()
+    {
+            // Copy, change and write back, since a Vector3 read from a transform is a copy.
+            Vector3 v3 = Startmen.targetsea.position;
+            v3.x -= 200f;
+            Startmen.targetsea.transform.position = v3;
+    }
+}
