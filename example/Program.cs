@@ -157,7 +157,7 @@ static class Program
         Terrain terrain = target.GetComponent<Terrain>();
         if (terrain != null) Console.WriteLine("  texture " + terrain.materialTemplate.mainTexture?.name + ", height " + F(terrain.terrainData.size.y));
         Renderer renderer = target.GetComponent<Renderer>();
-        if (renderer != null) Console.WriteLine("  texture " + renderer.material.mainTexture?.name + ", alpha " + F(renderer.material.color.a));
+        if (renderer != null) Console.WriteLine("  texture " + (renderer.material.mainTexture?.name ?? "none") + ", alpha " + F(renderer.material.color.a));
         if (target.GetComponent<Toggle>() != null) Console.WriteLine("  on " + target.GetComponent<Toggle>().isOn);
         if (target.GetComponent<Dropdown>() != null) Console.WriteLine("  value " + target.GetComponent<Dropdown>().value);
         if (target.GetComponent<TMP_InputField>() != null) Console.WriteLine("  text \"" + target.GetComponent<TMP_InputField>().text + "\"");

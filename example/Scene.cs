@@ -123,7 +123,8 @@ class Scene
     static GameObject Obj(string name, GameObject parent = null, string tag = "Untagged")
     {
         GameObject go = new GameObject(name) { tag = tag };
-        if (parent != null) go.transform.parent = parent.transform;
+        go.transform.parent = parent?.transform;
+        go.transform.localPosition = Vector3.zero;
         return go;
     }
 
