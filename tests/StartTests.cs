@@ -1,11 +1,39 @@
 using Xunit;
 
+/// <summary>Job 1: the start places one label per row of positiondata.csv.</summary>
 public class StartTests
 {
     [Fact]
-    public void PlacesEachRow()
+    public void PlacesEachRowWithItsAngleSizeSpacingAndDirection()
     {
-        string output = Play.Run(Play.Header + "\n0,東京,120,5,-80,0,60,-25,0\n", "show Dkgt1");
-        Assert.Contains("Dkgt1: shown, position (120, 5, -80), angles (0, 0, 0)", output);
+        string csv = Play.Header + "\n0,東京,120,5,-80,0,60,-25,0\n3,大阪,-260,5,-200,200,40,-20,0\n" +
+            "11,那覇,-30,1,60,-300,50,-25,0\n5,日本海,-300,2,250,0,80,-25,1\n";
+        string[] s = Play.Steps(csv, out _, "show Dkgt1", "show Dkgt2", "show Dkgt3", "show Dkgt4", "show Dkgt5");
+        Assert.Contains("Dkgt1: shown, position (120, 5, -80), angles (0, 0, 0)", s[1]);
+        Assert.Contains("MainText: \"東京\" size 60 spacing -25", s[1]);
+        // 200 lies outside -90..90 and -360..-270, so the other text carries the name.
+        Assert.Contains("angles (0, 200, 0)", s[2]);
+        Assert.Contains("SubText: \"大阪\" size 40 spacing -20", s[2]);
+        Assert.Contains("MainText: \"\"", s[2]);
+        Assert.Contains("MainText: \"那覇\" size 50 spacing -25", s[3]);
+        Assert.Contains("TateText: \"日\\n本\\n海\"", s[4]);
+        Assert.Contains("MainText: \"\"", s[4]);
+        Assert.Contains("no object Dkgt5", s[5]);
+    }
+
+    [Fact]
+    public void MissingFileShowsTheErrorAndPlacesNothing()
+    {
+        string[] s = Play.Steps(null, out _, "show Dkgt1");
+        Assert.Contains("StmText: 名前データ読み込エラー!!", s[0]);
+        Assert.Contains("no object Dkgt1", s[1]);
+    }
+
+    [Fact]
+    public void RowWithTooFewFieldsShowsTheError()
+    {
+        string[] s = Play.Steps(Play.Header + "\n0,東京,120,5\n", out _, "show Dkgt1");
+        Assert.Contains("StmText: 名前データ読み込エラー!!", s[0]);
+        Assert.Contains("no object Dkgt1", s[1]);
     }
 }
