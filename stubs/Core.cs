@@ -45,7 +45,6 @@ namespace UnityEngine
             all.Add(this);
         }
 
-        public GameObject gameObject => this;
         public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
         public void SetActive(bool value) => activeSelf = value;
         public bool CompareTag(string t) => tag == t;
