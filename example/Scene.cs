@@ -1,5 +1,5 @@
 // Example program, Unity's part: builds the scene objects that the scripts in src/ look up, named,
-// tagged and wired as shared/JOBS.md says, then calls every Awake, every Start and, for each
+// tagged and wired as the README lists them, then calls every Awake, every Start and, for each
 // frame, every Update of the active objects, in creation order.
 using System;
 using System.Collections.Generic;
@@ -28,6 +28,7 @@ class Scene
         GameObject sea = Obj("Sea");
         inspector["sea"] = sea.transform;
         Terrain[] terrains = new[] { "h", "k", "q" }.Select(n => Obj("Terrain" + n, sea).AddComponent<Terrain>()).ToArray();
+        foreach (Terrain terrain in terrains) terrain.gameObject.AddComponent<BoxCollider>();
         for (int i = 0; i < 3; i++) inspector["terrain" + "hkq"[i]] = terrains[i];
         inspector["terrains"] = terrains;
         for (int i = 1; i <= 9; i++)
@@ -53,7 +54,8 @@ class Scene
             typeof(Kakudai), typeof(Syukusyo), typeof(Centerback), typeof(Mapturn), typeof(Namehj), typeof(Mapumv),
             typeof(Mapsmv), typeof(Map1), typeof(Kaitei), null, typeof(Maphmv), typeof(Map2), typeof(Map3), typeof(Mapmmv) };
         Transform[] buttons = panel.Select(t => t == null ? Obj("Btnhint").transform : Button(Obj(t.Name, null, "Bton"), t, "ClickTest").transform).ToArray();
-        Transform[] modeTargets = Enumerable.Range(1, 5).Select(i => Obj("Maptarget" + i).transform).ToArray();
+        // Each style's target1..4 are the Kaitei, Map1, Map2 and Map3 buttons; target5 is no button.
+        Transform[] modeTargets = { buttons[14], buttons[13], buttons[17], buttons[18], Obj("Maptarget5").transform };
         foreach (MonoBehaviour map in scripts.Where(s => s is Map1 || s is Map2 || s is Map3)) Targets(map, modeTargets);
         Targets(Add(Obj("Arawa"), typeof(Arawa)), buttons);
         Add(Obj("Allkesu"), typeof(Allkesu));

@@ -7,15 +7,14 @@ public class MapViewTests
     [Fact]
     public void MapStyleSetsItsTexturesAndTargets()
     {
-        string[] s = Play.Steps("hover Arawa", "click Map2", "show Terrainh", "show Sea7", "show Maptarget1",
-            "show Maptarget4", "click Map2", "click Map3", "show Terraink", "show Maptarget4");
+        string[] s = Play.Steps("hover Arawa", "click Map2", "show Terrainh", "show Sea7", "show Kaitei",
+            "show Map3", "click Map3", "show Terraink", "show Map3");
         Assert.Contains("texture hokaidop", s[3]);
         Assert.Contains("texture nanseip", s[4]);
-        Assert.Contains("Maptarget1: hidden", s[5]);
-        Assert.Contains("Maptarget4: shown", s[6]);
-        Assert.Contains("StmText: 現在、写真地図。", s[7]);
-        Assert.Contains("texture kantows", s[9]);
-        Assert.Contains("Maptarget4: hidden", s[10]);
+        Assert.Contains("Kaitei: hidden", s[5]);
+        Assert.Contains("Map3: shown", s[6]);
+        Assert.Contains("texture kantows", s[8]);
+        Assert.Contains("Map3: hidden", s[9]);
     }
 
     [Fact]

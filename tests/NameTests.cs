@@ -9,11 +9,11 @@ public class NameTests
     [Fact]
     public void ClickOnAPlacedLabelSelectsIt()
     {
-        string[] s = Play.Steps("click Dkgt2", "hover Arawa", "hover Syusei", "leave Syusei", "click MouseEnter3D",
+        string[] s = Play.Steps("click Dkgt2", "hover Arawa", "hover Syusei", "leave Syusei", "click Terrainh",
             "hover Syusei");
         Assert.Contains("SpText: 「富士山」を変更可。", s[1]);
         Assert.Contains("StmText: 「富士山」を変更。", s[3]);
-        // Another object under the pointer clears the selection.
+        // A click on the map clears the selection.
         Assert.Contains("StmText: まず変更する名前をクリック。", s[6]);
     }
 
