@@ -158,6 +158,8 @@ static class Program
         if (terrain != null) Console.WriteLine("  texture " + terrain.materialTemplate.mainTexture?.name + ", height " + F(terrain.terrainData.size.y));
         Renderer renderer = target.GetComponent<Renderer>();
         if (renderer != null) Console.WriteLine("  texture " + (renderer.material.mainTexture?.name ?? "none") + ", alpha " + F(renderer.material.color.a));
+        BoxCollider box = target.GetComponent<BoxCollider>();
+        if (box != null) Console.WriteLine("  collider size " + V(box.size) + ", centre " + V(box.center));
         if (target.GetComponent<Toggle>() != null) Console.WriteLine("  on " + target.GetComponent<Toggle>().isOn);
         if (target.GetComponent<Dropdown>() != null) Console.WriteLine("  value " + target.GetComponent<Dropdown>().value);
         if (target.GetComponent<TMP_InputField>() != null) Console.WriteLine("  text \"" + target.GetComponent<TMP_InputField>().text + "\"");

@@ -80,7 +80,7 @@ public class Canc2 : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
             }
             sw.Close();
         }
-        catch { }
+        catch { Startmen.nbr = 0; StmText.text = "名前データ書き込エラー!!\r\n"; SpText.text = "\r\n"; return; }
 
         Startmen.nbr = 0;
         StmText.text = "削除完了。";

@@ -5,6 +5,7 @@ using UnityEngine.UI;
 
 using System.Linq;
 using System;
+using System.Globalization;
 using Path = System.IO.Path;
 
 /// <summary>
@@ -203,6 +204,7 @@ public class Startmen : MonoBehaviour
             // csvファイルを読み込む
             StreamReader sr = new StreamReader(svName);
             string text = sr.ReadToEnd();
+            sr.Close();
 
             char[] rt = { '\n', '\r' };
             StringSplitOptions sp = StringSplitOptions.RemoveEmptyEntries;
@@ -229,8 +231,6 @@ public class Startmen : MonoBehaviour
                     dbdata[j, bng] = fields[j];
                 }
             }
-
-            sr.Close();
         }
         catch
         {
@@ -253,14 +253,14 @@ public class Startmen : MonoBehaviour
 
             jnr = dbdata[0, bkiji];
             bkifname = dbdata[1, bkiji];
-            // float.Parse uses the current culture's decimal separator. A bad number throws here,
-            // outside the try.
-            float gx = float.Parse(dbdata[2, bkiji]);
-            float gy = float.Parse(dbdata[3, bkiji]);
-            float gz = float.Parse(dbdata[4, bkiji]);
-            kakudo = float.Parse(dbdata[5, bkiji]);
-            fsz = float.Parse(dbdata[6, bkiji]);
-            shb = float.Parse(dbdata[7, bkiji]);
+            // The numbers are read with the invariant culture's decimal point, whatever the
+            // system's culture. A bad number throws here, outside the try.
+            float gx = float.Parse(dbdata[2, bkiji], CultureInfo.InvariantCulture);
+            float gy = float.Parse(dbdata[3, bkiji], CultureInfo.InvariantCulture);
+            float gz = float.Parse(dbdata[4, bkiji], CultureInfo.InvariantCulture);
+            kakudo = float.Parse(dbdata[5, bkiji], CultureInfo.InvariantCulture);
+            fsz = float.Parse(dbdata[6, bkiji], CultureInfo.InvariantCulture);
+            shb = float.Parse(dbdata[7, bkiji], CultureInfo.InvariantCulture);
             ttgk = int.Parse(dbdata[8, bkiji]);
 
             // Column 0 picks the template object "Dekigoto" + value, which must exist in the
@@ -297,9 +297,9 @@ public class Startmen : MonoBehaviour
 
             BoxCollider boxCollider = go.transform.GetComponent<Collider>() as BoxCollider;
 
-            // Angles from -90 to 90, or from -360 to -270, use MainText. For example -300 uses
+            // Angles from -90 to 90, -360 to -270 or 270 to 360 use MainText. For example -300 uses
             // MainText and 200 uses SubText.
-            if ((kgstnm >= -90 && kgstnm <= 90) || (kgstnm >= -360 && kgstnm <= -270))
+            if ((kgstnm >= -90 && kgstnm <= 90) || (kgstnm >= -360 && kgstnm <= -270) || (kgstnm >= 270 && kgstnm <= 360))
             {
                 Name0.SetText(bkifname);
                 Name1.SetText("");

@@ -2,6 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using TMPro;
 using UnityEngine.EventSystems;
+using System.Globalization;
 using static Startmen;
 using Image = UnityEngine.UI.Image;
 using static Cameraturn;
@@ -78,9 +79,9 @@ public class Syusei : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
 
         audioSource.PlayOneShot(powa);
 
-        float x = float.Parse(dbdata[2, nbr]);
-        float y = float.Parse(dbdata[3, nbr]);
-        float z = float.Parse(dbdata[4, nbr]);
+        float x = float.Parse(dbdata[2, nbr], CultureInfo.InvariantCulture);
+        float y = float.Parse(dbdata[3, nbr], CultureInfo.InvariantCulture);
+        float z = float.Parse(dbdata[4, nbr], CultureInfo.InvariantCulture);
 
         float numericPartX = x;
         float numericPartZ = z;
@@ -117,7 +118,7 @@ public class Syusei : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
 
         jnr = dbdata[0, nbr].ToString();
 
-        kakudo = float.Parse(dbdata[5, nbr]);
+        kakudo = float.Parse(dbdata[5, nbr], CultureInfo.InvariantCulture);
         fsz = int.Parse(dbdata[6, nbr]);
         shb = int.Parse(dbdata[7, nbr]);
         ttgk = int.Parse(dbdata[8, nbr]);
@@ -154,7 +155,7 @@ public class Syusei : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
         // InputFieldにテキストボックスの中身をセットする
         tmpInputField.text = bkifname;
 
-        if ((kakudo >= -90 && kakudo <= 90) || (kakudo >= -360 && kakudo <= -270))
+        if ((kakudo >= -90 && kakudo <= 90) || (kakudo >= -360 && kakudo <= -270) || (kakudo >= 270 && kakudo <= 360))
         {
             // 0 means the name is in MainText and 1 means it is in SubText.
             hjdt = 0;

@@ -63,15 +63,15 @@ public class Tateyoko : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
             kakudo.y = Startmen.kakudo;
             kakudo.z = 0;
             Text0.transform.localEulerAngles = kakudo;
+            // This puts one character on each line, so "AB" becomes "A\nB".
+            string fname = string.Join("\n", Startmen.bkifname.ToCharArray());
+            Name2.SetText(fname, true);
             // The collider is 1.5 times the text width and is centred at 0.7 times it. A width of
             // 4 gives size 6 and centre 2.8.
             Vector2 size = Name2.GetPreferredValues();
             // コライダーのサイズに適用
             bc.size = new Vector3(1.5f * size.x, 2, 8);
             bc.center = new Vector3(0.7f * size.x, 0, 0);
-            // This puts one character on each line, so "AB" becomes "A\nB".
-            string fname = string.Join("\n", Startmen.bkifname.ToCharArray());
-            Name2.SetText(fname, true);
             Name0.SetText("", true);
             Name1.SetText("", true);
             Startmen.ttgk = 1;
@@ -82,7 +82,7 @@ public class Tateyoko : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
             Startmen.ttgk = 0;
             // A remainder of 185 picks SubText, and -300 or 40 picks MainText. Only the text in
             // use keeps the name; the other is cleared.
-            if ((kako >= -90 && kako <= 90) || (kako >= -360 && kako <= -270))
+            if ((kako >= -90 && kako <= 90) || (kako >= -360 && kako <= -270) || (kako >= 270 && kako <= 360))
             {
                 Name0.SetText(Startmen.bkifname, true);
                 Name1.SetText("", true);

@@ -48,7 +48,7 @@ public class Togglemanager : MonoBehaviour
             int tg = int.Parse(toggle.name.Replace("Toggle", ""));
             if (dend == tg || dkan == tg)
             {
-                // Items with "9999" in row 1 are not raised when switched on.
+                // Items with "9999" in row 1 are not raised when switched on, nor lowered when off.
                 if (Startmen.dbdata[1, n] != "9999")
                 {
                     GameObject target = GameObject.Find("Dkgt" + n);
@@ -69,7 +69,7 @@ public class Togglemanager : MonoBehaviour
             int dend = int.Parse(Startmen.dbdata[0, n]);
             int dkan = dend - 8;
             int tg = int.Parse(toggle.name.Replace("Toggle", ""));
-            if (dend == tg || dkan == tg)
+            if ((dend == tg || dkan == tg) && Startmen.dbdata[1, n] != "9999")
             {
                 GameObject target = GameObject.Find("Dkgt" + n);
                 Vector3 Dpsn = target.transform.localPosition;

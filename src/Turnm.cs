@@ -41,7 +41,7 @@ public class Turnm : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
         Name1 = childT1.GetComponent<TextMeshPro>();
         // A kakudo of 370 gives 10 and picks MainText. A kakudo of 200 picks SubText.
         float kako = kakudo.y % 360;//余りを取得
-        if ((kako >= -90 && kako <= 90) || (kako >= -360 && kako <= -270))
+        if ((kako >= -90 && kako <= 90) || (kako >= -360 && kako <= -270) || (kako >= 270 && kako <= 360))
         {
             // hjdt 0 records MainText in use, and 1 records SubText.
             Startmen.hjdt = 0;

@@ -51,6 +51,15 @@ public class NameTests
     }
 
     [Fact]
+    public void EditOfARowAt300DegreesShowsTheNameOnMainText()
+    {
+        string[] s = Play.Steps(Play.Header + "\n0,東京,120,5,-80,300,60,-25,0\n", out _, "click Dkgt1", "hover Arawa",
+            "click Syusei", "show Dekigoto0");
+        Assert.Contains("MainText: \"東京\" size 60 spacing -25", s[4]);
+        Assert.Contains("SubText: \"\"", s[4]);
+    }
+
+    [Fact]
     public void EditOfAVerticalNameShowsItDownwards()
     {
         string[] s = Play.Steps("click Dkgt4", "hover Arawa", "click Syusei", "show Dekigoto5", "show Tateyoko");
@@ -112,9 +121,11 @@ public class NameTests
     [Fact]
     public void RotateMovesTheNameBetweenTheTextsByAngle()
     {
-        string[] s = Play.Steps("hover Arawa", "click Tuika", "type Namefield 札幌", "click Turnm", "show Dekigoto0",
+        string[] s = Play.Steps(new[] { "hover Arawa", "click Tuika", "type Namefield 札幌", "click Turnm", "show Dekigoto0",
             "click Turnmax", "show Dekigoto0", "click Turnh", "show Dekigoto0", "click Turnmgmax", "show Dekigoto0",
-            "click Tateyoko", "click Tateyoko", "click Turnm", "show Dekigoto0", "click Turnh", "show Dekigoto0");
+            "click Tateyoko", "click Tateyoko", "click Turnm", "show Dekigoto0", "click Turnh", "show Dekigoto0",
+            "click Turnmax" }.Concat(Repeat("click Turnm", 19)).Concat(new[] { "show Dekigoto0", "click Turnh",
+            "show Dekigoto0" }).ToArray());
         Assert.Contains("angles (0, 5, 0)", s[5]);
         Assert.Contains("MainText: \"札幌\"", s[5]);
         Assert.Contains("angles (0, 180, 0)", s[7]);
@@ -128,14 +139,23 @@ public class NameTests
         Assert.Contains("angles (0, 95, 0)", s[15]);
         Assert.Contains("SubText: \"札幌\"", s[15]);
         Assert.Contains("MainText: \"札幌\"", s[17]);
+        // From 270 to 360 the name is as at -90 to 0, on MainText.
+        Assert.Contains("angles (0, 275, 0)", s[38]);
+        Assert.Contains("MainText: \"札幌\"", s[38]);
+        Assert.Contains("angles (0, 270, 0)", s[40]);
+        Assert.Contains("MainText: \"札幌\"", s[40]);
     }
 
     [Fact]
     public void WritingDirectionSwitchesToTheVerticalText()
     {
-        string[] s = Play.Steps("hover Arawa", "click Tuika", "type Namefield 札幌", "click Tateyoko", "show Dekigoto0",
-            "show Tateyoko", "click Habakk", "click Habass", "click Tateyoko", "show Dekigoto0", "show Tateyoko");
+        string[] s = Play.Steps(new[] { "hover Arawa", "click Tuika", "type Namefield 札幌", "click Tateyoko",
+            "show Dekigoto0", "show Tateyoko", "click Habakk", "click Habass", "click Tateyoko", "show Dekigoto0",
+            "show Tateyoko", "click Tateyoko" }.Concat(Repeat("click Turnm", 36)).Concat(new[] { "click Tateyoko",
+            "show Dekigoto0" }).ToArray());
         Assert.Contains("TateText: \"札\\n幌\"", s[5]);
+        // The collider fits the vertical text: one character, 60 * 0.75 / 10 = 4.5 wide.
+        Assert.Contains("collider size (6.75, 2, 8), centre (3.15, 0, 0)", s[5]);
         Assert.Contains("MainText: \"\"", s[5]);
         Assert.Contains("Tateyokotext: \"↓\"", s[6]);
         Assert.Contains("SpText: 縦書きはスペースを変更できない。", s[7]);
@@ -143,6 +163,9 @@ public class NameTests
         Assert.Contains("MainText: \"札幌\" size 60 spacing -25", s[10]);
         Assert.Contains("TateText: \"\"", s[10]);
         Assert.Contains("Tateyokotext: \"→\"", s[11]);
+        // Turned from 90 to 270 while vertical, the name goes back to MainText.
+        Assert.Contains("angles (0, 270, 0)", s[50]);
+        Assert.Contains("MainText: \"札幌\"", s[50]);
     }
 
     static string[] Repeat(string command, int times) => Enumerable.Repeat(command, times).ToArray();

@@ -7,14 +7,17 @@ public class PanelTests
     [Fact]
     public void ToggleHidesAndShowsGroupsNAndNPlusEight()
     {
-        string[] s = Play.Steps("hover Arawa", "click Namehj", "click Toggle3", "show Dkgt2", "show Dkgt3", "show Dkgt1",
-            "click Toggle3", "show Dkgt2", "show Dkgt3");
+        string[] s = Play.Steps(Play.Rows + "3,9999,10,1,20,0,60,-25,0\n", out _, "hover Arawa", "click Namehj",
+            "click Toggle3", "show Dkgt2", "show Dkgt3", "show Dkgt1", "click Toggle3", "show Dkgt2", "show Dkgt3",
+            "click Toggle3", "click Toggle3", "show Dkgt5");
         Assert.Contains("StmText: ↑ キャンセルはクリック。", s[3]);
         Assert.Contains("Dkgt2: shown, position (40, -4991, -120)", s[4]);
         Assert.Contains("Dkgt3: shown, position (-260, -4995, -200)", s[5]);
         Assert.Contains("Dkgt1: shown, position (120, 5, -80)", s[6]);
         Assert.Contains("Dkgt2: shown, position (40, 9, -120)", s[8]);
         Assert.Contains("Dkgt3: shown, position (-260, 5, -200)", s[9]);
+        // A name "9999" is never raised, so it is never lowered either.
+        Assert.Contains("Dkgt5: shown, position (10, 1, 20)", s[12]);
     }
 
     [Fact]

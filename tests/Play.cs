@@ -17,7 +17,11 @@ static class Play
     public static string[] Steps(params string[] commands) => Steps(Rows, out _, commands);
 
     /// <summary>csv null leaves the folder without positiondata.csv.</summary>
-    public static string[] Steps(string csv, out string folder, params string[] commands)
+    public static string[] Steps(string csv, out string folder, params string[] commands) =>
+        Steps(null, csv, out folder, commands);
+
+    /// <summary>lang, where given, is the system's language and culture, as LANG sets it.</summary>
+    public static string[] Steps(string lang, string csv, out string folder, params string[] commands)
     {
         folder = Path.Combine(Path.GetTempPath(), "map-test-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(folder);
@@ -31,6 +35,7 @@ static class Play
             RedirectStandardOutput = true,
             StandardOutputEncoding = Encoding.UTF8,
         };
+        if (lang != null) start.EnvironmentVariables["LANG"] = lang;
         using (Process p = Process.Start(start))
         {
             StreamWriter input = new StreamWriter(p.StandardInput.BaseStream, new UTF8Encoding(false));
