@@ -19,7 +19,7 @@ public class StartTests
         Assert.Contains("MainText: \"那覇\" size 50 spacing -25", s[3]);
         Assert.Contains("TateText: \"日\\n本\\n海\"", s[4]);
         Assert.Contains("MainText: \"\"", s[4]);
-        // 300 is -60 turned once round, so it reads like -300.
+        // 300 is the same turn as -60, so MainText carries the name, as at -300.
         Assert.Contains("MainText: \"札幌\" size 50 spacing -25", s[5]);
         Assert.Contains("no object Dkgt6", s[6]);
     }
