@@ -10,7 +10,7 @@ public class Mdws : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
     private TextMeshPro Name0;
     private TextMeshPro Name1;
 
-    //  ②サウンドファイルを格納する
+    // サウンドファイルを格納する
     public AudioClip bu;
     AudioSource audioSource;
 
@@ -21,7 +21,7 @@ public class Mdws : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
     void Start()
     {
 
-        //①AudioSourceコンポーネントを取得し、変数に格納
+        // AudioSourceコンポーネントを取得し、変数に格納
         audioSource = GetComponent<AudioSource>();
 
     }
@@ -51,7 +51,7 @@ public class Mdws : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
         // the clip play.
         if (pos.y <= -1f)
         {
-            //  ④オーディオソースにサウンドファイルを割り当て、再生する
+            // オーディオソースにサウンドファイルを割り当て、再生する
             audioSource.PlayOneShot(bu);
             pos.y = -1f;
             SpText.text = "高さ: -1  これ以上低くできない。" + "\r\n";

@@ -8,7 +8,7 @@ public class Mhtdwn : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
     public Text StmText;
     public Terrain[] terrains;
 
-    //  ②サウンドファイルを格納する
+    // サウンドファイルを格納する
     public AudioClip ta;
     AudioSource audioSource;
 
@@ -18,7 +18,7 @@ public class Mhtdwn : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
     void Start()
     {
 
-        //①AudioSourceコンポーネントを取得し、変数に格納
+        // AudioSourceコンポーネントを取得し、変数に格納
         audioSource = GetComponent<AudioSource>();
 
     }
@@ -44,7 +44,7 @@ public class Mhtdwn : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
         if (Startmen.tks <= 0)
             return;
 
-        //  ④オーディオソースにサウンドファイルを割り当て、再生する
+        // オーディオソースにサウンドファイルを割り当て、再生する
         audioSource.PlayOneShot(ta);
         // The count drops before the height is worked out, so the new count sets the size.
         Startmen.tks--;

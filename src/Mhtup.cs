@@ -8,7 +8,7 @@ public class Mhtup : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
     public Text StmText;
     public Terrain[] terrains;
 
-    //  ②サウンドファイルを格納する
+    // サウンドファイルを格納する
     public AudioClip piron;
     AudioSource audioSource;
 
@@ -18,7 +18,7 @@ public class Mhtup : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
     void Start()
     {
 
-        //①AudioSourceコンポーネントを取得し、変数に格納
+        // AudioSourceコンポーネントを取得し、変数に格納
         audioSource = GetComponent<AudioSource>();
 
     }
@@ -44,7 +44,7 @@ public class Mhtup : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
         if (Startmen.tks >= 10)
             return;
 
-        //  ④オーディオソースにサウンドファイルを割り当て、再生する
+        // オーディオソースにサウンドファイルを割り当て、再生する
         audioSource.PlayOneShot(piron);
 
         // The count rises before the height is worked out, so the new count sets the size.

@@ -5,10 +5,10 @@ using TMPro;
 
 public class Mups : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
 {
-    //  ①他のクラスから参照する変数にはクラスで共通の変数宣言をしておく
+    // 他のクラスから参照する変数にはクラスで共通の変数宣言をしておく
     public Text SpText;
 
-    //  ②サウンドファイルを格納する
+    // サウンドファイルを格納する
     public AudioClip bu;
     AudioSource audioSource;
 
@@ -18,7 +18,7 @@ public class Mups : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
     void Start()
     {
 
-        //①AudioSourceコンポーネントを取得し、変数に格納
+        // AudioSourceコンポーネントを取得し、変数に格納
         audioSource = GetComponent<AudioSource>();
 
     }
@@ -48,7 +48,7 @@ public class Mups : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
         // clip play.
         if (pos.y >= 20f)
         {
-            //  ④オーディオソースにサウンドファイルを割り当て、再生する
+            // オーディオソースにサウンドファイルを割り当て、再生する
             audioSource.PlayOneShot(bu);
             pos.y = 20f;
             SpText.text = "高さ: 20  これ以上高くできない。" + "\r\n";
