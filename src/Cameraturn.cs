@@ -55,7 +55,7 @@ public class Cameraturn : MonoBehaviour
             return;
         }
 
-        PointerEventData eventDataa = new PointerEventData(EventSystem.current)
+        PointerEventData eventData = new PointerEventData(EventSystem.current)
         {
             position = Input.mousePosition
         };
@@ -64,16 +64,16 @@ public class Cameraturn : MonoBehaviour
         // the panel does not also rotate or zoom the map.
         if (EventSystem.current.IsPointerOverGameObject())
         {
-            List<RaycastResult> resultsd = new List<RaycastResult>();
-            EventSystem.current.RaycastAll(eventDataa, resultsd);
-            foreach (RaycastResult result in resultsd)
+            List<RaycastResult> results = new List<RaycastResult>();
+            EventSystem.current.RaycastAll(eventData, results);
+            foreach (RaycastResult result in results)
             {
                 if (result.gameObject.CompareTag("Bton"))
                 {
                     return; // 他のボタンが押されている場合は、操作を無視
                 }
             }
-            foreach (RaycastResult result in resultsd)
+            foreach (RaycastResult result in results)
             {
                 if (result.gameObject.CompareTag("Inpg"))
                 {

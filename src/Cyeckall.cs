@@ -26,19 +26,19 @@ public class Cyeckall : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
     public void ClickTest()
     {
         // すべてのトグルがオンかどうかを確認
-        bool alighttoggle = true;
+        bool allOn = true;
 
         foreach (Toggle tog in toggles)
         {
             if (!tog.isOn)
             {
-                alighttoggle = false;
+                allOn = false;
                 break;
             }
         }
 
         // すべてオンなら全てオフ、そうでないときは全てオンにする
-        bool newState = !alighttoggle; // 現在のすべてのトグルがオンならオフにする
+        bool newState = !allOn; // 現在のすべてのトグルがオンならオフにする
 
         // 全てのトグルに新しい状態を設定
         foreach (Toggle tog in toggles)

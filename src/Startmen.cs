@@ -52,7 +52,7 @@ public class Startmen : MonoBehaviour
 
     public static float shb = -25;
 
-    public static string mainpass;
+    public static string mainpath;
     public static string bkifname;
 
     public static Transform targetpn;
@@ -103,12 +103,12 @@ public class Startmen : MonoBehaviour
         targetmpt.gameObject.SetActive(false);
         targetpn.gameObject.SetActive(false);
         targetstm.gameObject.SetActive(true);
-        mainpass = System.IO.Directory.GetCurrentDirectory();
+        mainpath = System.IO.Directory.GetCurrentDirectory();
 
         Screen.SetResolution(800, 600, false);
 
-        GameObject[] objectsWithTbutonTag = GameObject.FindGameObjectsWithTag("Bton");
-        foreach (GameObject obj in objectsWithTbutonTag)
+        GameObject[] objectsWithBtonTag = GameObject.FindGameObjectsWithTag("Bton");
+        foreach (GameObject obj in objectsWithBtonTag)
         {
             // タグが"Bton"のオブジェクトを非表示にする
             obj.SetActive(false);
@@ -198,7 +198,7 @@ public class Startmen : MonoBehaviour
             }
         }
 
-        svName = mainpass + "/positiondata.csv";
+        svName = mainpath + "/positiondata.csv";
         try
         {
             // csvファイルを読み込む
