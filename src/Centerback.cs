@@ -43,10 +43,9 @@ public class Centerback : MonoBehaviour, IPointerEnterHandler, IPointerExitHandl
         {
             if (terrain == null) continue;
             TerrainData terrainData = terrain.terrainData;
-            float currentHeight = terrainData.size.y;
 
             // 起伏を抑制する
-            currentHeight = 7;
+            float currentHeight = 7;
 
             // 必要ならクランプ（負値やゼロ回避対策）
             currentHeight = Mathf.Clamp(currentHeight, 1f, 29f);

@@ -70,7 +70,7 @@ public class Gamencl : MonoBehaviour
 
                 audioSource.PlayOneShot(ta);  //選択時の音
 
-                Startmen.nbr = int.Parse((hitobj).Replace("Dkgt", ""));
+                Startmen.nbr = int.Parse(hitobj.Replace("Dkgt", ""));
                 SpText.text = "「" + Startmen.dbdata[1, Startmen.nbr] + "」を変更可。";
             }
         }

@@ -57,8 +57,6 @@ public class Janru : MonoBehaviour, IPointerEnterHandler
             Name0.characterSpacing = Startmen.shb;
             Name0.fontSize = Startmen.fsz;
             Name1.SetText("");
-
-            Vector2 textSize00 = new Vector2(Name0.preferredWidth, Name0.preferredHeight);
         }
         else
         {
@@ -66,8 +64,6 @@ public class Janru : MonoBehaviour, IPointerEnterHandler
             Name1.characterSpacing = Startmen.shb;
             Name1.fontSize = Startmen.fsz;
             Name0.SetText("");
-
-            Vector2 textSize01 = new Vector2(Name1.preferredWidth, Name1.preferredHeight);
         }
         // Vertical mode overrides the choice above and clears both horizontal labels. For example,
         // "AB" becomes "A\nB", one character per line.
@@ -80,7 +76,6 @@ public class Janru : MonoBehaviour, IPointerEnterHandler
             Name2.SetText(modifiedText);
             Name0.SetText("");
             Name1.SetText("");
-            Vector2 textSize0h = new Vector2(Name2.preferredWidth, Name2.preferredHeight);
         }
         else
         {

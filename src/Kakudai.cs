@@ -52,7 +52,6 @@ public class Kakudai : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
     {
         Transform t = Startmen.targetc.transform;
         float distance1 = Vector3.Distance(t.position, Vector3.zero);
-        Vector3 direction = (Vector3.zero - t.position).normalized;
         float mag = 300.0f;
 
         // Shortens the step so the camera never comes closer than 25. At distance 1000 the new

@@ -62,7 +62,7 @@ public class Mdws : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
         }
         // Startmen.mht receives the clamped height, so it never holds a value below -1.
         Startmen.mht = pos.y;
-        Dekigoto.transform.position = new Vector3(pos.x, pos.y, pos.z);
+        Dekigoto.transform.position = pos;
 
     }
 

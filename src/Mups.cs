@@ -60,7 +60,7 @@ public class Mups : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
         }
         // Startmen.mht gets the clamped value, so it never exceeds 20.
         Startmen.mht = pos.y;
-        Dekigoto.transform.position = new Vector3(pos.x, pos.y, pos.z);
+        Dekigoto.transform.position = pos;
 
     }
 

@@ -189,10 +189,8 @@ public class Startmen : MonoBehaviour
                 
                 TerrainData terrainData = terrain.terrainData;
 
-                float newHeight = terrainData.size.y;
-                // The size.y read above is discarded, so every terrain gets height 7. The clamp to
-                // 1..29 leaves that unchanged.
-                newHeight = 7;
+                // Every terrain gets height 7. The clamp to 1..29 leaves that unchanged.
+                float newHeight = 7;
                 terrainData.size = new Vector3(terrainData.size.x, Mathf.Clamp(newHeight, 1, 29), terrainData.size.z);
 
             }

@@ -46,9 +46,6 @@ public class Syukusyo : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
         // カメラの現在の位置と地面の中心の位置を取得
         float currentDistance = Vector3.Distance(cameraTransform.position, Vector3.zero);
 
-        // カメラの現在の位置と地面の中心を結ぶ方向ベクトルを正規化して方向ベクトルを取得
-        Vector3 cameraDirection = cameraTransform.position.normalized;
-
         // カメラを地面の中心に対して斜め上に移動する距離
         float additionalDistance = 300;
 

@@ -83,17 +83,13 @@ public class Syusei : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
         float y = float.Parse(dbdata[3, nbr], CultureInfo.InvariantCulture);
         float z = float.Parse(dbdata[4, nbr], CultureInfo.InvariantCulture);
 
-        float numericPartX = x;
-        float numericPartZ = z;
-
-
         string nsname = "Dkgt" + nbr.ToString();
         GameObject dkgt = GameObject.Find(nsname);
-        Vector3 nsgnz = dkgt.transform.transform.localPosition;
+        Vector3 nsgnz = dkgt.transform.localPosition;
 
         // Shifts the sea so the label's stored x and z land at the origin, under the fixed camera
         // set next.
-        sea.position = new Vector3(-numericPartX, 0, -numericPartZ);
+        sea.position = new Vector3(-x, 0, -z);
 
         targetc.position = new Vector3(0, 216.5f, -1.29f);
         targetc.rotation = Quaternion.Euler(89.98f, 0, 0);
@@ -116,7 +112,7 @@ public class Syusei : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
         SpText.text += "・キャンセルは、ＯＫボタンをクリック。\r\n";
         targetpn.gameObject.SetActive(true);
 
-        jnr = dbdata[0, nbr].ToString();
+        jnr = dbdata[0, nbr];
 
         kakudo = float.Parse(dbdata[5, nbr], CultureInfo.InvariantCulture);
         fsz = int.Parse(dbdata[6, nbr]);

@@ -53,9 +53,8 @@ public class Tuika : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
         {
             if (terrain == null) continue;
             TerrainData terrainData = terrain.terrainData;
-            float height = terrainData.size.y;
             // Every terrain gets height 5. The clamp to 1..29 leaves it at 5.
-            height = 5;
+            float height = 5;
             terrainData.size = new Vector3(terrainData.size.x, Mathf.Clamp(height, 1, 29), terrainData.size.z); // 高さを調整
         }
         cameraturn.MoveCameraToFixedPosition();
